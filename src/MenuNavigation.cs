@@ -81,8 +81,6 @@ public class MenuNavigation : MonoBehaviour {
 				BuyError.Play ();
 			}
 			else{
-				// Disables further clicks, so the same purchase cannot be charged twice.
-				this.gameObject.collider2D.enabled = false;
 				BuySound.Play ();
 				CurCoins = CurCoins - NeededCoins;
 				CoinsText.text = string.Empty + CurCoins;
