@@ -20,7 +20,7 @@ public class MenuNavigation : MonoBehaviour {
 	public TextMesh CoinsText;
 	// Use this for initialization
 	void Start () {
-		CoinsText.text = string.Empty + PlayerPrefs.GetInt("coins");
+		CoinsText.text = PlayerPrefs.GetInt("coins").ToString();
 
 	}
 	
@@ -83,7 +83,7 @@ public class MenuNavigation : MonoBehaviour {
 			else{
 				BuySound.Play ();
 				CurCoins = CurCoins - NeededCoins;
-				CoinsText.text = string.Empty + CurCoins;
+				CoinsText.text = CurCoins.ToString();
 				PlayerPrefs.SetInt ("coins", CurCoins);
 				Items [currentIndex].GetComponent<PlaneStat> ().isPurchased = true;
 				// Ownership persists under the key plane plus planeNumber, set to 1.
